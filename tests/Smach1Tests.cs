@@ -13,20 +13,24 @@ namespace 加解密.Tests
     {
         // Runs the program's own Main on the file. The thread pool is held busy until the dialog has
         // been asked to close, so the request comes while the work waits to run; then a timer on the
-        // same thread dismisses the "调度成功" box, which must come up over the still open dialog.
+        // same thread dismisses the box, which must come up over the still open dialog: "调度成功"
+        // under "提示", or under "错误" when the work fails, as on a file that is missing (length -1).
         [Theory]
-        [InlineData(250000)]
-        [InlineData(0)]
-        public void ShredsTheFileAndRefusesToCloseUntilDone(int length)
+        [InlineData(250000, "提示")]
+        [InlineData(0, "提示")]
+        [InlineData(-1, "错误")]
+        public void ShredsTheFileAndRefusesToCloseUntilDone(int length, string caption)
         {
             string path = Path.GetTempFileName();
-            File.WriteAllBytes(path, Enumerable.Repeat((byte)0x5A, length).ToArray());
+            if (length < 0) File.Delete(path);
+            else File.WriteAllBytes(path, Enumerable.Repeat((byte)0x5A, length).ToArray());
             ThreadPool.GetMaxThreads(out int workers, out int ports);
             ThreadPool.GetMinThreads(out int fewest, out _);
             ThreadPool.SetMaxThreads(fewest, ports);
             ManualResetEvent gate = new ManualResetEvent(false);
             for (int i = 0; i < fewest; i++) ThreadPool.QueueUserWorkItem(_ => gate.WaitOne());
             bool closeTried = false, closeWhileWorking = false, boxOverOpenDialog = false;
+            string boxCaption = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -35,13 +39,14 @@ namespace 加解密.Tests
                 if (!closeTried && dialog != null)
                 {
                     closeTried = true;
-                    closeWhileWorking = File.Exists(path);
+                    closeWhileWorking = length < 0 || File.Exists(path);
                     dialog.Close();
                     gate.Set();
                 }
                 else if (box != null)
                 {
                     boxOverOpenDialog = dialog != null && !dialog.IsDisposed;
+                    boxCaption = box.Text;
                     box.Close();
                 }
             };
@@ -52,6 +57,7 @@ namespace 加解密.Tests
             ThreadPool.SetMaxThreads(workers, ports);
             Assert.True(closeWhileWorking);
             Assert.True(boxOverOpenDialog);
+            Assert.Equal(caption, boxCaption);
             Assert.False(File.Exists(path));
         }
     }
