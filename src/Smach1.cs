@@ -39,20 +39,20 @@ namespace 加解密
         {
             using (FileStream fs = new FileStream(m_path, FileMode.Open, FileAccess.Write))//文件
             {
-                int num1 = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(fs.Length) / m_size2));//文件长度 / 缓冲容量
+                int blockCount = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(fs.Length) / m_size2));//文件长度 / 缓冲容量
                 // Progress for the blocks spans 0 to 80, and the rest is reported after deletion.
                 // Example: 250,000 bytes gives 3 blocks and 80/3 ≈ 26.67, so the reports are 26, 53
                 // and 80. An empty file gives 0 blocks and skips the loop.
-                decimal num2 = num1 > 0 ? new decimal(80) / Convert.ToDecimal(num1) : 0;//进度条长度 / 缓冲平均长度
-                for (int i = 0; i < num1; i++)
+                decimal progressStep = blockCount > 0 ? new decimal(80) / Convert.ToDecimal(blockCount) : 0;//进度条长度 / 缓冲平均长度
+                for (int i = 0; i < blockCount; i++)
                 {
-                    long num3 = 0;//起始容量
+                    long blockLength = 0;//起始容量
                     // The last block holds only the remaining bytes, so the file never grows.
-                    if (fs.Position + m_size2 < fs.Length) num3 = m_size2;
-                    else num3 = Convert.ToInt32(fs.Length - fs.Position);//如果容量大于剩余数量就返回剩余数量
-                    byte[] btar = new byte[num3];//缓冲1份容量
+                    if (fs.Position + m_size2 < fs.Length) blockLength = m_size2;
+                    else blockLength = Convert.ToInt32(fs.Length - fs.Position);//如果容量大于剩余数量就返回剩余数量
+                    byte[] btar = new byte[blockLength];//缓冲1份容量
                     fs.Write(btar, 0, btar.Length);//写入
-                    backgroundWorker1.ReportProgress(Convert.ToInt32(Math.Floor((i + 1) * num2)));//递加进度
+                    backgroundWorker1.ReportProgress(Convert.ToInt32(Math.Floor((i + 1) * progressStep)));//递加进度
                 }
                 fs.SetLength(0);//清空文件
                 fs.Close();
