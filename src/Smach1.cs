@@ -43,13 +43,13 @@ namespace 加解密
                 // Progress for the blocks spans 0 to 80, and the rest is reported after deletion.
                 // Example: 250,000 bytes gives 3 blocks and 80/3 ≈ 26.67, so the reports are 26, 53
                 // and 80. An empty file gives 0 blocks and skips the loop.
-                decimal progressStep = blockCount > 0 ? new decimal(80) / Convert.ToDecimal(blockCount) : 0;//进度条长度 / 缓冲平均长度
+                decimal progressStep = blockCount > 0 ? 80m / blockCount : 0;//进度条长度 / 缓冲平均长度
                 for (int i = 0; i < blockCount; i++)
                 {
                     long blockLength = 0;//起始容量
                     // The last block holds only the remaining bytes, so the file never grows.
                     if (fs.Position + m_size2 < fs.Length) blockLength = m_size2;
-                    else blockLength = Convert.ToInt32(fs.Length - fs.Position);//如果容量大于剩余数量就返回剩余数量
+                    else blockLength = fs.Length - fs.Position;//如果容量大于剩余数量就返回剩余数量
                     byte[] btar = new byte[blockLength];//缓冲1份容量
                     fs.Write(btar, 0, btar.Length);//写入
                     backgroundWorker1.ReportProgress(Convert.ToInt32(Math.Floor((i + 1) * progressStep)));//递加进度
